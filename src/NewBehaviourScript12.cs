@@ -13,14 +13,14 @@ public class NewBehaviourScript12 : MonoBehaviour
     /// <summary>
     /// Loads "SampleScene" only when the start flag has been set in the inspector.
     /// </summary>
-    private void Level()
+    public void Level()
     {
         if (start) {
             Application.LoadLevel("SampleScene");
         }
     }
 
-    private void Exit()
+    public void Exit()
     {
 
         Application.Quit();        
